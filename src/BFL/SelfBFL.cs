@@ -35,21 +35,27 @@ namespace NORTATRO.PELDEZA.Client.BFL
             return cmd;
         }
 
+        private static List<T> Query<T>(string sql, Param param, Func<MySqlDataReader, T> read)
+        {
+            var list = new List<T>();
+            using (var conn = Open())
+            using (var reader = Command(conn, null, sql, param).ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    list.Add(read(reader));
+                }
+            }
+            return list;
+        }
+
         /// <summary>
         /// 本人已有的排队信息
         /// </summary>
         public List<SearchQueue> GetExistQueueInfobyPatiInfoID(Param param)
         {
-            var list = new List<SearchQueue>();
-            using (var conn = Open())
-            using (var reader = Command(conn, null, "SELECT DepartmentName, RoomName, StateID FROM Queue WHERE " + Match + " ORDER BY ID", param).ExecuteReader())
-            {
-                while (reader.Read())
-                {
-                    list.Add(new SearchQueue { DepartmentName = reader["DepartmentName"] as string, RoomName = reader["RoomName"] as string, StateID = reader.GetInt32(2) });
-                }
-            }
-            return list;
+            return Query("SELECT DepartmentName, RoomName, StateID FROM Queue WHERE " + Match + " ORDER BY ID", param,
+                         reader => new SearchQueue { DepartmentName = reader["DepartmentName"] as string, RoomName = reader["RoomName"] as string, StateID = reader.GetInt32(2) });
         }
 
         /// <summary>
@@ -57,16 +63,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// </summary>
         public List<Queue_Br> GetExistQueue_BrbyPatID(Param param)
         {
-            var list = new List<Queue_Br>();
-            using (var conn = Open())
-            using (var reader = Command(conn, null, "SELECT ID FROM Queue_Br WHERE " + Match + " ORDER BY ID", param).ExecuteReader())
-            {
-                while (reader.Read())
-                {
-                    list.Add(new Queue_Br { ID = reader.GetInt32(0) });
-                }
-            }
-            return list;
+            return Query("SELECT ID FROM Queue_Br WHERE " + Match + " ORDER BY ID", param, reader => new Queue_Br { ID = reader.GetInt32(0) });
         }
 
         /// <summary>
@@ -116,16 +113,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// </summary>
         public List<Queue> IsTodayCheckIn(Param param)
         {
-            var list = new List<Queue>();
-            using (var conn = Open())
-            using (var reader = Command(conn, null, "SELECT StateID FROM Queue WHERE " + Match + " AND DATE(CheckInTime) = CURDATE() ORDER BY ID", param).ExecuteReader())
-            {
-                while (reader.Read())
-                {
-                    list.Add(new Queue { StateID = reader.GetInt32(0) });
-                }
-            }
-            return list;
+            return Query("SELECT StateID FROM Queue WHERE " + Match + " AND DATE(CheckInTime) = CURDATE() ORDER BY ID", param, reader => new Queue { StateID = reader.GetInt32(0) });
         }
 
         /// <summary>
