@@ -28,7 +28,7 @@ namespace NORTATRO.PELDEZA.Self.Help
         {
             frmLoading form = loading;
             loading = null;
-            if (form == null || form.IsDisposed)
+            if (form == null)
             {
                 return;
             }
