@@ -20,6 +20,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
         private SelfBFL selfBfl = new SelfBFL();
         private bool _inCardNo = false;
         private bool _inCRD310 = false;
+        private readonly object _readLock = new object();//两个读卡线程同一时刻只有一个在读卡、报到
         /// <summary>
         /// Caret position in txtCardNo, reset to 0 whenever the box is cleared.
         /// </summary>
@@ -91,12 +92,17 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                     rKey.DeleteValue(strProjectName, false);
                 }
             }
+            if (rKey != null)
+            {
+                rKey.Close();
+            }
         }
 
         /// <summary>
         /// Shows or hides the message panel once, after Time ticks of 1000 ms, when the countdown
         /// reaches exactly zero. A Time of zero or less never reaches zero on a tick, so it never
-        /// acts. Each call starts its own timer.
+        /// acts. Each call starts its own timer, and the timer is disposed once the countdown
+        /// reaches zero or below.
         /// </summary>
         public void Times(bool isVisbile, int Time, string msg)
         {
@@ -118,6 +124,10 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         {
                             panel3.Visible = false;
                         }
+                    }
+                    if (Time <= 0)
+                    {
+                        T.Dispose();
                     }
                 }
                 catch { }
@@ -158,14 +168,15 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
 
             while (true)
             {
-                // Polls every 500 ms. A read is skipped while either loop has the flags set.
-                if (!_inCardNo)
+                // Polls every 500 ms. A read is skipped while either loop has the flags set or
+                // holds _readLock, so both loops cannot pass the check at the same moment.
+                if (!_inCardNo && Monitor.TryEnter(_readLock))
                 {
                     try
                     {
                         // Setting both flags stops the other reader loop from starting a read
                         // while this one is in progress. The finally block clears both flags
-                        // again.
+                        // again and releases _readLock.
                         _inCardNo = true;
                         _inCRD310 = true;
                         #region 读取身份证中的信息
@@ -185,9 +196,12 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
 
                                     #region 身份证信息
                                     Console.WriteLine("身份证基本信息读取成功！" + os.cardId);
-                                    //填入文本输入框
-                                    txtCardNo.Text = os.cardId;
-                                    Ok_Click(null, null);
+                                    //填入文本输入框，回到窗体的线程报到
+                                    this.Invoke(new Action(() =>
+                                    {
+                                        txtCardNo.Text = os.cardId;
+                                        Ok_Click(null, null);
+                                    }));
 
                                     #endregion
                                 }
@@ -207,6 +221,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                     {
                         _inCardNo = false;
                         _inCRD310 = false;
+                        Monitor.Exit(_readLock);
                     }
                 }
                 Thread.Sleep(500);
@@ -218,7 +233,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
             #region
             while (true)
             {
-                if (!_inCRD310)
+                if (!_inCRD310 && Monitor.TryEnter(_readLock))
                 {
                     try
                     {
@@ -231,9 +246,12 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         if (!string.IsNullOrEmpty(cardId))
                         {
                             Console.WriteLine("读取三合一磁条卡信息成功！" + cardId);
-                            //填入文本输入框
-                            txtCardNo.Text = cardId;
-                            Ok_Click(null, null);
+                            //填入文本输入框，回到窗体的线程报到
+                            this.Invoke(new Action(() =>
+                            {
+                                txtCardNo.Text = cardId;
+                                Ok_Click(null, null);
+                            }));
                         }
                     }
                     catch (Exception ex)
@@ -245,6 +263,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                     {
                         _inCardNo = false;
                         _inCRD310 = false;
+                        Monitor.Exit(_readLock);
                     }
                 }
                 Thread.Sleep(500);

@@ -1,5 +1,3 @@
-using System;
-
 namespace NORTATRO.PELDEZA.Self.Help
 {
     /// <summary>
@@ -32,16 +30,8 @@ namespace NORTATRO.PELDEZA.Self.Help
             {
                 return;
             }
-            // 加载窗可能由读卡线程打开，关闭要回到它自己的线程。用 Dispose：模态的排队信息页面
-            // 打开时，Mono 下对加载窗调用 Close 不会关闭它
-            if (form.InvokeRequired)
-            {
-                form.Invoke(new Action(form.Dispose));
-            }
-            else
-            {
-                form.Dispose();
-            }
+            // 用 Dispose：模态的排队信息页面打开时，Mono 下对加载窗调用 Close 不会关闭它
+            form.Dispose();
         }
     }
 }

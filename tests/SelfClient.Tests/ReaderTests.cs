@@ -84,13 +84,14 @@ namespace SelfClient.Tests
         }
 
         [Fact]
-        public void UnknownCardTakesTheUnpaidBranch()
+        public void UnknownCardShowsTheUnpaidMessage()
         {
             string number = Kiosk.Number();
             WithReaders(form =>
             {
                 Lay(Crt310, number);
-                Assert.True(Kiosk.Pump(() => Kiosk.Log("Debug").Contains("体检号：" + number), 10));
+                Assert.True(Kiosk.Pump(() => form.panel3.Visible, 10));
+                Assert.Contains("体检号：" + number, Kiosk.Log("Debug"));
             });
             Assert.Empty(Kiosk.States(number));
             Assert.Empty(Kiosk.LogLines(number));
