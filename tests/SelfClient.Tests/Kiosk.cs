@@ -60,7 +60,7 @@ namespace SelfClient.Tests
         }
 
         /// <summary>
-        /// Waits for the queue screen, on whatever thread opened it, reads its rows and taps 返回.
+        /// Waits for the queue screen, then on its window's thread reads its rows and taps 返回.
         /// </summary>
         public static Task<List<string>> QueueScreen(CancellationToken stop)
         {
