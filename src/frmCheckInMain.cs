@@ -184,8 +184,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         {
                             {
                                 Console.WriteLine("准备读取身份证基本信息");
-                                YinanCardReader.PERSONINFOW os;
-                                os = new YinanCardReader.PERSONINFOW();
+                                YinanCardReader.PERSONINFOW os = new YinanCardReader.PERSONINFOW();
                                 string pathPic = string.Empty;
                                 YinanCardReader yican = new YinanCardReader();
                                 // A non-empty cardId after the read is the only thing that
@@ -350,8 +349,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                 List<SearchQueue> queueInfo = selfBfl.GetExistQueueInfobyPatiInfoID(param);
                 if (queueInfo.Count == 0)
                 {
-                    List<Queue_Br> queue_br = new List<Queue_Br>();
-                    queue_br = selfBfl.GetExistQueue_BrbyPatID(param);
+                    List<Queue_Br> queue_br = selfBfl.GetExistQueue_BrbyPatID(param);
                     //没有查询到该人，不存在
                     if (queue_br.Count == 0)
                     {
@@ -376,8 +374,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         if (result2.IsSuccess)
                         {
                             #region
-                            List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = new List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo>();
-                            results = selfBfl.CheckInRoom_Self(param);
+                            List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = selfBfl.CheckInRoom_Self(param);
                             // With no room assigned, the queue screen still opens, but nothing is
                             // logged.
                             if (results.Count > 0)
@@ -394,7 +391,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                                 // The log entry's operator ID and name are the kiosk label
                                 // followed by the patient's own ID and name. The department and
                                 // room fields are set to the kiosk label.
-                                Reslut result1 = selfBfl.SelfLog(queue, new Model.BLL.HelpModel
+                                selfBfl.SelfLog(queue, new Model.BLL.HelpModel
                                 {
                                     OperationID = "报到机" + results[0].PatiID,
                                     OperationName = "报到机" + results[0].PatiInfoName,
@@ -502,8 +499,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                             }
                             else if (donowait.Count != 0)
                             {
-                                List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = new List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo>();
-                                results = selfBfl.GetNextRoomInfo(param);
+                                List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = selfBfl.GetNextRoomInfo(param);
                                 if (results.Count > 0)
                                 {
                                     KanChang.Loger.LogFactory.GetLogger("Debug").Debug("分配成功： 体检号：" + results[0].PatiID + "，姓名：" + results[0].PatiInfoName + "，下一项检查：" + results[0].RoomName);
@@ -517,7 +513,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                                     queueresult.RoomName = results[0].RoomName;
                                     // Same record shape as a first check-in. Only the description
                                     // marks it as a repeat scan that assigned a remaining item.
-                                    Reslut result1 = selfBfl.SelfLog(queueresult, new Model.BLL.HelpModel
+                                    selfBfl.SelfLog(queueresult, new Model.BLL.HelpModel
                                     {
                                         OperationID = "报到机" + results[0].PatiID,
                                         OperationName = "报到机" + results[0].PatiInfoName,
@@ -571,8 +567,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         {
                             // No check-in today, so the visitor gets the same CheckInRoom_Self
                             // assignment as a first check-in.
-                            List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = new List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo>();
-                            results = selfBfl.CheckInRoom_Self(param);
+                            List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = selfBfl.CheckInRoom_Self(param);
                             if (results.Count > 0)
                             {
                                 KanChang.Loger.LogFactory.GetLogger("Debug").Debug("报到成功： 体检号：" + results[0].PatiID + "，姓名：" + results[0].PatiInfoName + "，下一项检查：" + results[0].RoomName);
@@ -584,7 +579,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                                 queue2.DepartmentID = results[0].DepartmentID;
                                 queue2.DepartmentName = results[0].DepartmentName;
                                 queue2.RoomName = results[0].RoomName;
-                                Reslut result1 = selfBfl.SelfLog(queue2, new Model.BLL.HelpModel
+                                selfBfl.SelfLog(queue2, new Model.BLL.HelpModel
                                 {
                                     OperationID = "报到机" + results[0].PatiID,
                                     OperationName = "报到机" + results[0].PatiInfoName,
