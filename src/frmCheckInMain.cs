@@ -104,7 +104,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
         /// acts. Each call starts its own timer, and the timer is disposed once the countdown
         /// reaches zero or below.
         /// </summary>
-        public void Times(bool isVisbile, int Time, string msg)
+        public void Times(bool isVisible, int Time, string msg)
         {
             System.Windows.Forms.Timer T = new System.Windows.Forms.Timer();
             T.Interval = 1000;
@@ -115,7 +115,7 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                     Time--;
                     if (Time == 0)
                     {
-                        if (isVisbile)
+                        if (isVisible)
                         {
                             panel3.Visible = true;
                             lblMsg.Text = msg;
@@ -184,21 +184,21 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         {
                             {
                                 Console.WriteLine("准备读取身份证基本信息");
-                                YinanCardReader.PERSONINFOW os = new YinanCardReader.PERSONINFOW();
+                                YinanCardReader.PERSONINFOW personInfo = new YinanCardReader.PERSONINFOW();
                                 string pathPic = string.Empty;
-                                YinanCardReader yican = new YinanCardReader();
+                                YinanCardReader cardReader = new YinanCardReader();
                                 // A non-empty cardId after the read is the only thing that
                                 // triggers a check-in.
-                                yican.ReadCard(ref os, ref pathPic,1001);
-                                if (!string.IsNullOrEmpty(os.cardId))
+                                cardReader.ReadCard(ref personInfo, ref pathPic,1001);
+                                if (!string.IsNullOrEmpty(personInfo.cardId))
                                 {
 
                                     #region 身份证信息
-                                    Console.WriteLine("身份证基本信息读取成功！" + os.cardId);
+                                    Console.WriteLine("身份证基本信息读取成功！" + personInfo.cardId);
                                     //填入文本输入框，回到窗体的线程报到
                                     this.Invoke(new Action(() =>
                                     {
-                                        txtCardNo.Text = os.cardId;
+                                        txtCardNo.Text = personInfo.cardId;
                                         Ok_Click(null, null);
                                     }));
 
@@ -370,8 +370,8 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                         //自动报到
 
                         param.queue_br = queue_br;
-                        Reslut result2 = selfBfl.InsertQueue(param);
-                        if (result2.IsSuccess)
+                        Reslut result = selfBfl.InsertQueue(param);
+                        if (result.IsSuccess)
                         {
                             #region
                             List<NORTATRO.PELDEZA.Model.TJ.TJ_CheckInInfo> results = selfBfl.CheckInRoom_Self(param);
@@ -573,13 +573,13 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                                 KanChang.Loger.LogFactory.GetLogger("Debug").Debug("报到成功： 体检号：" + results[0].PatiID + "，姓名：" + results[0].PatiInfoName + "，下一项检查：" + results[0].RoomName);
 
                                 #region 完成页面跳转排队信息记录到日志表中（记录：Queue）
-                                var queue2 = new Model.Queue();
-                                queue2.PatiInfoID = results[0].PatiID;
-                                queue2.PatiInfoName = results[0].PatiInfoName;
-                                queue2.DepartmentID = results[0].DepartmentID;
-                                queue2.DepartmentName = results[0].DepartmentName;
-                                queue2.RoomName = results[0].RoomName;
-                                selfBfl.SelfLog(queue2, new Model.BLL.HelpModel
+                                var queueresult = new Model.Queue();
+                                queueresult.PatiInfoID = results[0].PatiID;
+                                queueresult.PatiInfoName = results[0].PatiInfoName;
+                                queueresult.DepartmentID = results[0].DepartmentID;
+                                queueresult.DepartmentName = results[0].DepartmentName;
+                                queueresult.RoomName = results[0].RoomName;
+                                selfBfl.SelfLog(queueresult, new Model.BLL.HelpModel
                                 {
                                     OperationID = "报到机" + results[0].PatiID,
                                     OperationName = "报到机" + results[0].PatiInfoName,
