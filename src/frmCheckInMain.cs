@@ -131,7 +131,6 @@ namespace NORTATRO.PELDEZA.Self.NewCheckIn
                     }
                 }
                 catch { }
-                finally { }
             };
             T.Start();
         }
